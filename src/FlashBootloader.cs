@@ -10,7 +10,7 @@ namespace belsaLin.Updater.Slave
         {
             // The default bootloader path is built from the current working directory, so it
             // resolves only when the tool is started from its own folder.
-            BootloaderHex = System.Environment.CurrentDirectory + @"\tools\bootloaders\optiboot_atmega328-Mini.hex";
+            BootloaderHex = System.IO.Path.Combine(System.Environment.CurrentDirectory, "tools", "bootloaders", "optiboot_atmega328-Mini.hex");
             // Each new instance replaces the shared static handle, so all instances use the one
             // made last.
             FlashBootloader.waitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
