@@ -13,19 +13,19 @@ public class Board : IDisposable
     public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
     public readonly string Dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
     public readonly string Port;
-    readonly Process stand_in;
+    readonly Process standIn;
 
     public Board()
     {
         Directory.CreateDirectory(Dir);
         Port = Path.Combine(Dir, "ttyUSB0");
-        stand_in = Process.Start("python3", Path.Combine(Stubs, "atmega328p.py") + " " + Port);
+        standIn = Process.Start("python3", Path.Combine(Stubs, "atmega328p.py") + " " + Port);
         for (int i = 0; i < 100 && !File.Exists(Port); i++) Thread.Sleep(100);
     }
 
     public void Dispose()
     {
-        stand_in.Kill();
+        standIn.Kill();
         Directory.Delete(Dir, true);
     }
 }
