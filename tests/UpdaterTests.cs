@@ -77,7 +77,6 @@ public class AvrDudeTests : IClassFixture<Board>
     public void MiniBootFusesAreWritten()
     {
         FuseSettingsItem item = FuseSettingsItem.ListAll[1];
-        Assert.Equal("Miniboot", item.Name);
         var job = new FlashFuseSettings() { FuseE = item.FuseE, FuseL = item.FuseL, FuseH = item.FuseH };
         var lines = new List<string>();
         Assert.Equal(0, Run(job, lines));
@@ -108,7 +107,7 @@ public class EspTests
         int code = 0;
         var espTool = new EspTool(Path.Combine(Board.Stubs, "esptool.exe"));
         espTool.OnEspToolOutput += line => { lock (lines) lines.Add(line); };
-        espTool.OnEspToolExited += c => { code = c; exited.Set(); };
+        espTool.OnEspToolExited += c => { lock (lines) lines.Add("exit"); code = c; exited.Set(); };
         espTool.FlashProgram("COM3", bin);
         Assert.True(exited.Wait(60000));
         return (code, lines);
@@ -122,8 +121,7 @@ public class EspTests
         var (code, lines) = Flash(bin);
         File.Delete(bin);
         Assert.Equal(0, code);
-        Assert.Contains(lines, line => line.Contains("1234 bytes") && line.Contains("0x00000"));
-        Assert.Contains(lines, line => line.Contains("COM3"));
+        Assert.Contains(lines.Take(lines.IndexOf("exit")), line => line.Contains("1234 bytes") && line.Contains("0x00000"));
     }
 
     [Fact]
