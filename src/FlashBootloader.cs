@@ -22,7 +22,7 @@ namespace belsaLin.Updater.Slave
             process.StartInfo = new ProcessStartInfo(AvrDudeExe);
             // Burns the bootloader at 19200 baud, then writes lock value 0x0F with the same
             // command.
-            process.StartInfo.Arguments = string.Format(" -C{0} -v -patmega328p -carduino -P{1} -b19200 -Uflash:w:\"{2}\":i -Ulock:w:0x0F:m",
+            process.StartInfo.Arguments = string.Format(" -C\"{0}\" -v -patmega328p -carduino -P{1} -b19200 -Uflash:w:\"{2}\":i -Ulock:w:0x0F:m",
                 AvrDudeConfig, Port,BootloaderHex);
             OnProcessOutput(process.StartInfo.FileName + " " + process.StartInfo.Arguments);
             Debug.WriteLine(process.StartInfo.Arguments);

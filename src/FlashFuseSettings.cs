@@ -22,7 +22,7 @@ namespace belsaLin.Updater.Slave
             process.StartInfo = new ProcessStartInfo(AvrDudeExe);
             // Fuse values are hex digits without a prefix, since "0x" is added here; the -e erase
             // and the lock 0x3F write run before the fuses.
-            process.StartInfo.Arguments = string.Format(" -C{0} -v -patmega328p -carduino -P{1} -b19200 -e -Ulock:w:0x3F:m -Uefuse:w:0x{2}:m -Uhfuse:w:0x{3}:m -Ulfuse:w:0x{4}:m",
+            process.StartInfo.Arguments = string.Format(" -C\"{0}\" -v -patmega328p -carduino -P{1} -b19200 -e -Ulock:w:0x3F:m -Uefuse:w:0x{2}:m -Uhfuse:w:0x{3}:m -Ulfuse:w:0x{4}:m",
                 AvrDudeConfig, Port, FuseE,FuseH,FuseL);
             OnProcessOutput(process.StartInfo.FileName + " " + process.StartInfo.Arguments);
             process.StartInfo.UseShellExecute = false;

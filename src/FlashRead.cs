@@ -18,7 +18,7 @@ namespace belsaLin.Updater.Slave
             process.StartInfo = new ProcessStartInfo(AvrDudeExe);
             // Reads program memory at 19200 baud into DumpFlash in raw binary format, selected by
             // the final ":r".
-            process.StartInfo.Arguments = string.Format(" -C{0} -v -patmega328p -carduino -P{1} -b19200 -Uflash:r:\"{2}\":r",
+            process.StartInfo.Arguments = string.Format(" -C\"{0}\" -v -patmega328p -carduino -P{1} -b19200 -Uflash:r:\"{2}\":r",
                 AvrDudeConfig, Port, DumpFlash);
             OnProcessOutput(process.StartInfo.FileName + " " + process.StartInfo.Arguments);
             Debug.WriteLine(process.StartInfo.Arguments);

@@ -13,12 +13,17 @@ public class Board : IDisposable
     public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
     public readonly string Dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
     public readonly string Port;
+    // avrdude's config sits in a folder with a space, as under Program Files.
+    public readonly string Config;
     readonly Process standIn;
 
     public Board()
     {
         Directory.CreateDirectory(Dir);
         Port = Path.Combine(Dir, "ttyUSB0");
+        Config = Path.Combine(Dir, "avr dude", "avrdude.conf");
+        Directory.CreateDirectory(Path.GetDirectoryName(Config));
+        File.Copy("/etc/avrdude.conf", Config);
         standIn = Process.Start("python3", Path.Combine(Stubs, "atmega328p.py") + " " + Port);
         for (int i = 0; i < 100 && !File.Exists(Port); i++) Thread.Sleep(100);
     }
@@ -41,7 +46,7 @@ public class AvrDudeTests : IClassFixture<Board>
         var exited = new ManualResetEventSlim();
         int code = 0;
         job.AvrDudeExe = exe;
-        job.AvrDudeConfig = "/etc/avrdude.conf";
+        job.AvrDudeConfig = board.Config;
         job.Port = board.Port;
         job.ProcessOutput += line => { lock (lines) lines.Add(line); };
         job.ProcessOutputError += line => { lock (lines) lines.Add(line); };
