@@ -51,6 +51,11 @@ namespace belsaLin.Updater.Slave
         }
         private void btnFlashEsp(object sender, EventArgs e)
         {
+            // With no device picked there is no port to flash, so nothing starts.
+            if (esp8266 == null)
+            {
+                return;
+            }
             lblStatus.Text = "UPDATING - THIS MAY TAKE A LONG TIME ... PLEASE WAIT";
             StatusEspUpload.BackColor = Color.LightGray;
             // A new EspTool is made on every click, so handlers attach to that instance only and

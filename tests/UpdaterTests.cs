@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using belsaLin.Updater.Slave;
 using Xunit;
 
@@ -133,6 +135,17 @@ public class EspTests
     public void MissingBinFails()
     {
         Assert.NotEqual(0, Flash(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bin")).Item1);
+    }
+
+    [Fact]
+    public void GoWithNoDevicePickedStartsNothing()
+    {
+        const BindingFlags member = BindingFlags.Instance | BindingFlags.NonPublic;
+        Type panel = typeof(EspTool).Assembly.GetType("belsaLin.Updater.Slave.EspUpdater");
+        object espUpdater = Activator.CreateInstance(panel, true);
+        ((ComboBox)panel.GetField("cmbDevices", member).GetValue(espUpdater)).SelectedIndex = -1;
+        panel.GetMethod("btnFlashEsp", member).Invoke(espUpdater, new object[] { null, EventArgs.Empty });
+        Assert.Equal("", ((Label)panel.GetField("lblStatus", member).GetValue(espUpdater)).Text);
     }
 
     [Fact]
