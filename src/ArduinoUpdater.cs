@@ -34,10 +34,12 @@ namespace belsaLin.Updater.Slave
 
         private void btnLoadHexFile(object sender, EventArgs e)
         {
-            OpenFileDialog ld = new OpenFileDialog();
-            if (ld.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog ld = new OpenFileDialog())
             {
-                lblHexFile.Text = ld.FileName;
+                if (ld.ShowDialog() == DialogResult.OK)
+                {
+                    lblHexFile.Text = ld.FileName;
+                }
             }
         }
 
@@ -59,11 +61,13 @@ namespace belsaLin.Updater.Slave
 
         private void btnReadFlash(object sender, EventArgs e)
         {
-            SaveFileDialog sd = new SaveFileDialog();
-            if (sd.ShowDialog() == DialogResult.OK)
+            using (SaveFileDialog sd = new SaveFileDialog())
             {
-                // FlashRead ignores its arguments and keeps the base class's avrdude.
-                Run(new FlashRead(null, null) { DumpFlash = sd.FileName });
+                if (sd.ShowDialog() == DialogResult.OK)
+                {
+                    // FlashRead ignores its arguments and keeps the base class's avrdude.
+                    Run(new FlashRead(null, null) { DumpFlash = sd.FileName });
+                }
             }
         }
 

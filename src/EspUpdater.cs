@@ -100,10 +100,12 @@ namespace belsaLin.Updater.Slave
 
         private void btnLoadBinFile(object sender, EventArgs e)
         {
-            OpenFileDialog ld = new OpenFileDialog();
-            if (ld.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog ld = new OpenFileDialog())
             {
-                lblBinFile.Text = ld.FileName;
+                if (ld.ShowDialog() == DialogResult.OK)
+                {
+                    lblBinFile.Text = ld.FileName;
+                }
             }
         }
         private void textBox_TextChanged(object sender, System.EventArgs e)
