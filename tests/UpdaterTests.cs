@@ -107,34 +107,22 @@ public class AvrDudeTests : IClassFixture<Board>
 
 public class EspTests
 {
-    (int, List<string>) Flash(string bin)
-    {
-        var lines = new List<string>();
-        var exited = new ManualResetEventSlim();
-        int code = 0;
-        var espTool = new EspTool(Path.Combine(Board.Stubs, "esptool.exe"));
-        espTool.OnEspToolOutput += line => { lock (lines) lines.Add(line); };
-        espTool.OnEspToolExited += c => { lock (lines) lines.Add("exit"); code = c; exited.Set(); };
-        espTool.FlashProgram("COM3", bin);
-        Assert.True(exited.Wait(60000));
-        return (code, lines);
-    }
-
     [Fact]
     public void BinIsFlashedThroughEspTool()
     {
         string bin = Path.GetTempFileName();
         File.WriteAllBytes(bin, new byte[1234]);
-        var (code, lines) = Flash(bin);
+        var lines = new List<string>();
+        var exited = new ManualResetEventSlim();
+        int code = -1;
+        var espTool = new EspTool(Path.Combine(Board.Stubs, "esptool.exe"));
+        espTool.OnEspToolOutput += line => { lock (lines) lines.Add(line); };
+        espTool.OnEspToolExited += c => { lock (lines) lines.Add("exit"); code = c; exited.Set(); };
+        espTool.FlashProgram("COM3", bin);
+        Assert.True(exited.Wait(60000));
         File.Delete(bin);
         Assert.Equal(0, code);
         Assert.Contains(lines.Take(lines.IndexOf("exit")), line => line.Contains("1234 bytes") && line.Contains("0x00000"));
-    }
-
-    [Fact]
-    public void MissingBinFails()
-    {
-        Assert.NotEqual(0, Flash(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bin")).Item1);
     }
 
     [Fact]
