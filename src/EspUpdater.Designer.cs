@@ -49,7 +49,7 @@ namespace belsaLin.Updater.Slave
             this.button4.TabIndex = 33;
             this.button4.Text = "LIST DEVICES";
             this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(btnListEsDevices);
+            this.button4.Click += new System.EventHandler(btnListEspDevices);
             // 
             // lblBinFile
             // 

@@ -28,7 +28,7 @@ namespace belsaLin.Updater.Slave
             EspToolExePath = System.IO.Path.Combine(Application.StartupPath, "esptool", "0.4.12", "esptool.exe");
         }
 
-        private void btnListEsDevices(object sender, EventArgs e)
+        private void btnListEspDevices(object sender, EventArgs e)
         {
             ListEspDevices();
         }
