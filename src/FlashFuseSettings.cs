@@ -79,7 +79,7 @@ namespace belsaLin.Updater.Slave
         {
             get
             {
-                return new System.Collections.Generic.List<FuseSettingsItem>() {Original, MiniBoot }.ToArray();
+                return new[] { Original, MiniBoot };
             }
         }
     }

@@ -59,7 +59,7 @@ namespace belsaLin.Updater.Slave
             get
             {
                 // The order here sets the order in which the programmers are listed.
-                return new System.Collections.Generic.List<Programmer>() { ArduinoISP, ArduinoUART }.ToArray();
+                return new[] { ArduinoISP, ArduinoUART };
             }
         }
     }
